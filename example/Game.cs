@@ -63,7 +63,6 @@ public static class Game
         for (var frame = 0; frame < int.Parse(words[0]); frame++)
         {
             SceneManager.Frame();
-            Input.keysDown.Clear();
         }
         return string.Concat(SceneManager.objects.Select(Show));
     }

@@ -53,6 +53,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Component
     {
+        internal bool started;
         internal void Call(string name, params object[] args) =>
             GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, args);
     }
@@ -137,7 +138,6 @@ namespace UnityEngine.SceneManagement
         public static List<GameObject> objects = new();
         static Scene active;
         static string next;
-        static HashSet<MonoBehaviour> started = new();
         static HashSet<(Collider, Collider)> touching = new();
 
         public static Scene GetActiveScene() => active;
@@ -154,7 +154,7 @@ namespace UnityEngine.SceneManagement
                 scenes[active.name]();
             }
             var scripts = objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
-            scripts.Where(started.Add).ToList().ForEach(s => s.Call("Start"));
+            scripts.Where(s => !s.started).ToList().ForEach(s => { s.started = true; s.Call("Start"); });
             scripts.ForEach(s => s.Call("Update"));
             var colliders = objects.SelectMany(o => o.components.OfType<Collider>()).ToList();
             var now = colliders.SelectMany(a => colliders.Where(b => a != b
@@ -165,6 +165,7 @@ namespace UnityEngine.SceneManagement
                 a.gameObject.components.OfType<MonoBehaviour>().ToList().ForEach(s => s.Call("OnTriggerEnter", b));
             }
             touching = now;
+            Input.keysDown.Clear();
         }
     }
 }
