@@ -13,5 +13,9 @@ public class Cube2Script : MonoBehaviour
     {
         // Slides left at 5 units per second regardless of frame rate.
         transform.Translate(-5f*Time.deltaTime, 0f, 0f);
+        if (transform.position.x < GeneralScript.left)
+        {
+            Destroy(gameObject);
+        }
     }
 }

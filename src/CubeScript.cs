@@ -13,5 +13,9 @@ public class CubeScript : MonoBehaviour
     {
         // Slides right at 5 units per second.
         transform.Translate(5f*Time.deltaTime, 0f, 0f);
+        if (transform.position.x > GeneralScript.right)
+        {
+            Destroy(gameObject);
+        }
     }
 }

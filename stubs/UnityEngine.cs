@@ -143,7 +143,6 @@ namespace UnityEngine.SceneManagement
         public static Scene GetActiveScene() => active;
         public static void LoadScene(string sceneName) => next = sceneName;
 
-        // A frame: a pending load, Start, Update, new contacts.
         public static void Frame()
         {
             if (next != null)

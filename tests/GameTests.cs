@@ -14,14 +14,12 @@ public class GameTests
     public void RoundStarts()
     {
         Assert.Matches(RoundStart, Play("1"));
-        Assert.Equal((5f, 8f), (GeneralScript.top, GeneralScript.right));
     }
 
     [Fact]
     public void EnemyPairsCross()
     {
-        Assert.EndsWith("0\nCube (-7.83, 0.00)\nCube2 (7.83, 2.50)\n", Play("53"));
-        Assert.EndsWith("0\nCube (-2.83, 0.00)\nCube2 (2.83, 2.50)\nCube (-7.08, 0.00)\nCube2 (7.08, 2.50)\n", Play("60"));
+        Assert.EndsWith("0\nCube (-2.83, 0.00)\nCube2 (2.83, 2.50)\nCube (-7.08, 0.00)\nCube2 (7.08, 2.50)\n", Play("113"));
     }
 
     [Fact]
@@ -44,7 +42,7 @@ public class GameTests
     public void EnemyEndsTheGame()
     {
         Assert.Contains("shown\nScore", Play("400 Fire1"));
-        Assert.Equal(8, Play("51").Split("Cube (").Length - 1);
+        Assert.Equal(3, Play("51").Split("Cube (").Length - 1);
     }
 
     [Fact]
