@@ -15,10 +15,8 @@ public class PlayerScript : MonoBehaviour
     void Update()
     {
         // Rotation per frame is not scaled by deltaTime, so turning speed depends on frame rate.
-        var step = Input.GetAxis("Horizontal") * playerSpeed;
-        transform.Rotate(0f, 0f, step, Space.Self);
-        var step1 = Input.GetAxis("Fire1") * Time.deltaTime * playerSpeed;
-        transform.Translate(0f, step1, 0f, Space.Self);
+        transform.Rotate(0f, 0f, Input.GetAxis("Horizontal") * playerSpeed, Space.Self);
+        transform.Translate(0f, Input.GetAxis("Fire1") * Time.deltaTime * playerSpeed, 0f, Space.Self);
 
         // Crossing the top scores a point and wraps the player back to the bottom.
         if (transform.position.y > GeneralScript.top)
