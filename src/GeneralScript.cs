@@ -12,8 +12,7 @@ public class GeneralScript : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        SpriteRenderer sr = gameOverPtr.GetComponent<SpriteRenderer>();
-        sr.enabled = false;
+        gameOverPtr.GetComponent<SpriteRenderer>().enabled = false;
         gameOverTrue = false;
         // With an orthographic camera at the origin, half the view height equals orthographicSize;
         // width scales by aspect, e.g. size 5, aspect 1.6 gives right = 8.
@@ -44,8 +43,7 @@ public class GeneralScript : MonoBehaviour
         // Stays set until the scene reloads, so the image stays shown.
         if (gameOverTrue)
         {
-            SpriteRenderer sr = gameOverPtr.GetComponent<SpriteRenderer>();
-            sr.enabled = true;
+            gameOverPtr.GetComponent<SpriteRenderer>().enabled = true;
         }
     }
 }
